@@ -64,16 +64,13 @@ int GetWindowRect(Window hwnd, RECT *rect)
     return 1;
 }
 
-/* Keeps the child's x and y, which now count from the new parent; gives the old parent. */
+/* Keeps the child's x and y, which now count from the new parent; gives the old parent, the root. */
 Window SetParent(Window child, Window parent)
 {
-    Window w, root, old, *children;
+    Window w;
     XWindowAttributes a;
-    unsigned int count;
-    if (!open_display() || !(w = frame(child)) || !XGetWindowAttributes(display, w, &a)
-        || !XQueryTree(display, w, &root, &old, &children, &count)) return 0;
-    if (children) XFree(children);
+    if (!open_display() || !(w = frame(child)) || !XGetWindowAttributes(display, w, &a)) return 0;
     XReparentWindow(display, w, parent, a.x, a.y);
     XSync(display, False);
-    return failed ? 0 : old;
+    return failed ? 0 : a.root;
 }
