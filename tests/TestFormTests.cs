@@ -17,14 +17,12 @@ namespace BKOfficeService.Tests
                 test.Show();
                 Application.DoEvents();
                 var position = Win32.GetWindowPosition(show.Handle);
-                var scale = BKScreen.GetDpiSize(1);
 
                 Assert.Equal("https://example.org/page", test.Controls[0].Text);
                 Assert.Equal(new Size(300, 200), test.Size);
                 // A child's left and top count from the show window, so on screen it stands at the
-                // show's corner plus its own.
-                var inside = new Point((int)(40 + (position.X / scale)), (int)(30 + (position.Y / scale)));
-                Assert.Equal(new Point(position.X + inside.X, position.Y + inside.Y), Win32.GetWindowPosition(test.Handle));
+                // show's corner plus the offset.
+                Assert.Equal(new Point(position.X + 40, position.Y + 30), Win32.GetWindowPosition(test.Handle));
             }
         }
     }

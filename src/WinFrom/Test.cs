@@ -73,7 +73,9 @@ namespace BKOfficeService.WinFrom
             var _Position = Win32.GetWindowPosition(pptHwnd);
             double _Width = _Position.X;
             double _Height = _Position.Y;
-            double _Increase = 1;
+            // The form becomes a child of the show window below, so its left and top count from
+            // the show window and the show's position is not added.
+            double _Increase = 0;
 
             // 获取主屏幕的缩放比例
             // WPF的设备无关像素即DIP
