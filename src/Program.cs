@@ -7,7 +7,7 @@ namespace BKOfficeService
     internal static class Program
     {
         /// <summary>
-        /// Arguments: PPTName Width Height Left Top Url Foo Hwnd, in the order of the WebView constructor.
+        /// Arguments: PPTName Width Height Left Top Url PageId Hwnd, in the order of the WebView constructor.
         /// </summary>
         [STAThread]
         private static void Main(string[] args)

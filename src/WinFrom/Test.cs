@@ -37,7 +37,7 @@ namespace BKOfficeService.WinFrom
 
         internal string Url = "https://www.demo.example";
         internal string PPTName = "";
-        internal string Foo = "0";
+        internal string PageId = "0";
 
         private IntPtr hWnd = IntPtr.Zero;
         private DispatcherTimer timer;
@@ -49,7 +49,7 @@ namespace BKOfficeService.WinFrom
 
         private IContainer components;
 
-        public Test(string _PPTName, double __Width, double __Height, double __Left, double __Top, string _Url, string _Foo, int _Hwnd)
+        public Test(string _PPTName, double __Width, double __Height, double __Left, double __Top, string _Url, string _PageId, int _Hwnd)
         {
             this.PPTName = _PPTName;
             this._Width = __Width;
@@ -57,7 +57,7 @@ namespace BKOfficeService.WinFrom
             this._Left = __Left;
             this._Top = __Top;
             this.Url = _Url;
-            this.Foo = _Foo;
+            this.PageId = _PageId;
 
             this.PPTShowHwnd = _Hwnd;
             this.InitializeComponent();
