@@ -71,20 +71,20 @@ namespace BKOfficeService.WinFrom
             // The show window is brought forward before the form is parented into it.
             Win32.SetForegroundWindow(pptHwnd);
             var _Position = Win32.GetWindowPosition(pptHwnd);
-            double _Width = _Position.X;
-            double _Height = _Position.Y;
+            double _ShowLeft = _Position.X;
+            double _ShowTop = _Position.Y;
             // The form becomes a child of the show window below, so its left and top count from
             // the show window and the show's position is not added.
             double _Increase = 0;
 
             // 获取主屏幕的缩放比例
             // WPF的设备无关像素即DIP
-            _Width = _Width / BKScreen.GetDpiSize(1);
-            _Height = _Height / BKScreen.GetDpiSize(1);
+            _ShowLeft = _ShowLeft / BKScreen.GetDpiSize(1);
+            _ShowTop = _ShowTop / BKScreen.GetDpiSize(1);
 
             // Casts to int truncate the fractions, e.g. 1380.7 becomes 1380.
-            this.Left = (int)(this._Left + (_Width * _Increase));
-            this.Top = (int)(this._Top + (_Height * _Increase));
+            this.Left = (int)(this._Left + (_ShowLeft * _Increase));
+            this.Top = (int)(this._Top + (_ShowTop * _Increase));
             this.Width = (int)(this._Width);
             this.Height = (int)(this._Height);
 
